@@ -64,5 +64,33 @@ namespace Obstacleball2.Tests
             host.Input("PlayButton");
             Assert.Equal(Visibility.Collapsed, page.MainMenuControl.MenuGrid.Visibility);
         }
+
+        [Fact]
+        public void MusicPlaysTheResourceInALoop()
+        {
+            int ended = 0;
+            page.SoundControl.MainMedia.MediaEnded += (sender, e) => ended++;
+
+            Host.Frames(119);
+            Assert.Equal(0, ended);
+            Host.Frames(2);
+            Assert.Equal(1, ended);
+            Assert.Contains("MediaElement MainMedia playing 0.0", host.Tree());
+        }
+
+        [Fact]
+        public void SoundCheckBoxTurnsSoundOffAndOn()
+        {
+            MediaElement effects = new MediaElement();
+            page.LayoutRoot.Children.Add(effects);
+
+            host.Input("SoundCheckBox");
+            Assert.Equal(0, page.SoundControl.MainMedia.Volume);
+            Assert.True(effects.IsMuted);
+
+            host.Input("SoundCheckBox");
+            Assert.Equal(0.5, page.SoundControl.MainMedia.Volume);
+            Assert.False(effects.IsMuted);
+        }
     }
 }
