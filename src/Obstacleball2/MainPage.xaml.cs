@@ -1,9 +1,11 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using FarseerGames.FarseerPhysics;
 using FarseerGames.FarseerPhysics.Mathematics;
+using Obstacleball2.StatisticsService;
 
 namespace Obstacleball2
 {
@@ -19,6 +21,13 @@ namespace Obstacleball2
             physicsSimulator.Add(Ball.BodyGeometry);
             MainMenuControl.PlayButton.Click += new RoutedEventHandler(PlayButton_Click);
             CompositionTarget.Rendering += new EventHandler(CompositionTarget_Rendering);
+            GameStatisticsHelper.StatisticsClient.GetBestResultsBoundaryCompleted += new EventHandler<GetBestResultsBoundaryCompletedEventArgs>(StatisticsClient_GetBestResultsBoundaryCompleted);
+            GameStatisticsHelper.StatisticsClient.GetBestResultsBoundaryAsync("Obstacleball2");
+        }
+
+        private void StatisticsClient_GetBestResultsBoundaryCompleted(object sender, GetBestResultsBoundaryCompletedEventArgs e)
+        {
+            Dispatcher.BeginInvoke(() => ScoreControl.BestResult = e.Result.DefaultIfEmpty().Max());
         }
 
         private void PlayButton_Click(object sender, RoutedEventArgs e)
@@ -26,6 +35,7 @@ namespace Obstacleball2
             ScoreControl.Score = 0;
             DropBall();
             isPlaying = true;
+            GameStatisticsHelper.StatisticsClient.IncGamePlaysAsync("Obstacleball2");
         }
 
         private void CompositionTarget_Rendering(object sender, EventArgs e)
