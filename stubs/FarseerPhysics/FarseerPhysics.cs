@@ -88,7 +88,6 @@ namespace FarseerGames.FarseerPhysics
     public class PhysicsSimulator
     {
         private readonly List<Body> bodies = new List<Body>();
-        private readonly List<Geom> geoms = new List<Geom>();
         private readonly Vector2 gravity;
 
         public PhysicsSimulator(Vector2 gravity)
@@ -103,7 +102,6 @@ namespace FarseerGames.FarseerPhysics
 
         public void Add(Geom geom)
         {
-            geoms.Add(geom);
         }
 
         public void Update(float dt)
