@@ -27,7 +27,7 @@ namespace Obstacleball2
             set
             {
                 bestResult = value;
-                BestResutTextBlock.Text = "The best result: " + bestResult.ToString();
+                BestResultTextBlock.Text = "The best result: " + bestResult.ToString();
             }
         }
 

@@ -64,7 +64,7 @@ namespace Obstacleball2.Tests
             ScoreControl score = new ScoreControl { Score = 12, BestResult = 340 };
 
             Assert.Equal("Total score: 12", score.TotalScoreTextBlock.Text);
-            Assert.Equal("The best result: 340", score.BestResutTextBlock.Text);
+            Assert.Equal("The best result: 340", score.BestResultTextBlock.Text);
         }
 
         [Fact]

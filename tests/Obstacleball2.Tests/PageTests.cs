@@ -22,7 +22,7 @@ namespace Obstacleball2.Tests
             Assert.Contains("Ball Ball at 316,78\n", tree);
             Assert.Contains("#AAFF8C8C #AAAC0000", tree);
             Assert.Contains("TextBlock TotalScoreTextBlock", tree);
-            Assert.Contains("TextBlock BestResutTextBlock", tree);
+            Assert.Contains("TextBlock BestResultTextBlock", tree);
             Assert.Contains("Grid MenuGrid\n", tree);
             Assert.Contains("Button PlayButton \"Play\"", tree);
         }

@@ -36,12 +36,12 @@ namespace Obstacleball2.Tests
 
             new Host(typeof(App).Assembly);
             MainPage page = (MainPage)Application.Current.RootVisual;
-            for (int frame = 0; frame < 600 && page.ScoreControl.BestResutTextBlock.Text == null; frame++)
+            for (int frame = 0; frame < 600 && page.ScoreControl.BestResultTextBlock.Text == null; frame++)
             {
                 Host.Frames(1);
             }
 
-            Assert.Equal("The best result: 340", page.ScoreControl.BestResutTextBlock.Text);
+            Assert.Equal("The best result: 340", page.ScoreControl.BestResultTextBlock.Text);
         }
 
         private static T Call<T>(Action<EventHandler<T>> subscribe, Action call) where T : AsyncCompletedEventArgs
