@@ -17,9 +17,7 @@ namespace Obstacleball2
 
         private void SoundControl_Loaded(object sender, RoutedEventArgs e)
         {
-            Assembly thisExe;
-            thisExe = System.Reflection.Assembly.GetExecutingAssembly();
-            System.IO.Stream file = thisExe.GetManifestResourceStream("Obstacleball2.Sound1.mp3");
+            Stream file = Assembly.GetExecutingAssembly().GetManifestResourceStream("Obstacleball2.Sound1.mp3");
 
             MainMedia.SetSource(file);
             MainMedia.AutoPlay = true;
@@ -45,22 +43,20 @@ namespace Obstacleball2
             
         }
 
-        private void SoundChecker(bool isMute) 
+        private void SoundChecker(bool isSoundOn) 
         {
             if (Parent is Canvas)
             {
                 var canvas = Parent as Canvas;
                 foreach (var item in canvas.Children)
                 {
-                    if (item is MediaElement && isMute != false)
+                    if (item is MediaElement && isSoundOn)
                     {
-                        var media = item as MediaElement;
-                        media.IsMuted = false;
+                        ((MediaElement)item).IsMuted = false;
                     }
-                    else if (item is MediaElement && !isMute)
+                    else if (item is MediaElement && !isSoundOn)
                     {
-                        var media = item as MediaElement;
-                        media.IsMuted = true;
+                        ((MediaElement)item).IsMuted = true;
                     }
                 }
             }
