@@ -119,9 +119,9 @@ namespace Obstacleball2 {
             else Body.ApplyForce(new Vector2(-5e4f, 0));
         }
 
-        public BallRole GetRole(int pos) {
+        public BallRole GetRole(int index) {
             BallRole role = BallRole.Blue;
-            switch (pos) {
+            switch (index) {
                 case 0:
                     role = BallRole.Green;
                     break;
